@@ -23,7 +23,7 @@ namespace MySql2DoNet
         {
             get
             {
-                return string.Format("Data Source={0};Database={1};Uid={2};Pwd={3};", this.Host, this.DataBase == null ? "" : this.DataBase, Uid, Password);
+                return string.Format("Data Source={0};Port={4};Database={1};Uid={2};Pwd={3};", this.Host, this.DataBase == null ? "" : this.DataBase, Uid, Password, Port);
             }
         }
 
