@@ -97,5 +97,88 @@ namespace MySql2DoNet.Tests
             MySqlException ex = Assert.Throws<MySqlException>(() => Connected("wrong"));
             Assert.Contains("Access denied", ex.Message);
         }
+        [Fact]
+        public void GeneralWritesModelDalAndBllOfTheCheckedColumns()
+        {
+            frmMain frm = Picked(ModelWay.GENERAL);
+            Assert.Equal(3, frm.Generate().Count);
+            string model = Read(frm, "Model/User_info.cs");
+            Assert.Contains("namespace Shop.Model", model);
+            Assert.Contains("private int _user_id = -1;", model);
+            Assert.Contains("private DateTime _created = new DateTime(1970, 01, 01);", model);
+            Assert.Contains("public decimal Balance", model);
+            Assert.DoesNotContain("role_id", model);
+            Assert.Contains("GetKey(int user_id)", Read(frm, "BLL/User_info.cs"));
+            Assert.Contains("model.UserId = user_id;", Read(frm, "BLL/User_info.cs"));
+            Assert.Contains("if (model.UserName != String.Empty){", Read(frm, "DAL/User_info.cs"));
+            Assert.False(Directory.Exists(Path.Combine(frm.txtSavePath.Text, "IDAL")));
+            Assert.False(Directory.Exists(Path.Combine(frm.txtSavePath.Text, "Factory")));
+        }
+
+        [Fact]
+        public void FactoryAlsoWritesIdalAndFactory()
+        {
+            frmMain frm = Picked(ModelWay.FACTORY);
+            Assert.Equal(5, frm.Generate().Count);
+            Assert.Contains("Shop.Model.User_info GetModel(int user_id);", Read(frm, "IDAL/IUser_info.cs"));
+            Assert.Contains("return new Shop.DAL.User_info();", Read(frm, "Factory/User_info.cs"));
+        }
+
+        [Fact]
+        public void PhpWritesModelBllAndRpc()
+        {
+            frmMain frm = Picked(ModelWay.PHPGENERAL);
+            frm.Generate();
+            string model = Read(frm, "Model/User_infoInfo.php");
+            Assert.Contains("* @property integer userId", model);
+            Assert.DoesNotContain("@property integer roleId", model);
+            Assert.Contains("'userId' => -1,", model);
+            Assert.Contains("'roleId' => \"\",", model);
+            string rpc = Read(frm, "RPC/User_info.php");
+            Assert.Contains("if ($model->userId > 0)", rpc);
+            Assert.Contains("$Info->userId =( int )($jobject [\"userId\"]);", rpc);
+            Assert.DoesNotContain("$cache", Read(frm, "BLL/User_info.php"));
+        }
+
+        [Fact]
+        public void PhpCacheBoxWritesTheCachedBllAsBll()
+        {
+            frmMain frm = Picked(ModelWay.PHPGENERAL);
+            frm.chkCatch.Checked = true;
+            frm.Generate();
+            Assert.Contains("self::$cache", Read(frm, "BLL/User_info.php"));
+        }
+
+        [Fact]
+        public void CancelKeepsTheExistingFiles()
+        {
+            frmMain frm = Picked(ModelWay.GENERAL);
+            frm.Generate();
+            File.WriteAllText(Path.Combine(frm.txtSavePath.Text, "Model/User_info.cs"), "mine");
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != frm).ToArray())
+                    form.Close();
+            };
+            timer.Start();
+            string[] saved = frm.Generate().ToArray();
+            timer.Stop();
+            Assert.Equal(new[] { "Model: kept the existing file", "DAL: kept the existing file", "BLL: kept the existing file" }, saved);
+            Assert.Equal(saved, frm.txtResult.Lines);
+            Assert.Equal("mine", Read(frm, "Model/User_info.cs"));
+        }
+
+        [Fact]
+        public void MissingClassNameOrTableBuildsNothing()
+        {
+            frmMain noName = Picked(ModelWay.GENERAL), noTable = Connected();
+            noName.txtClassName.Text = " ";
+            noTable.txtClassName.Text = "user";
+            Assert.Throws<InvalidOperationException>(() => noName.Generate());
+            Assert.Throws<InvalidOperationException>(() => noTable.Generate());
+            Assert.False(Directory.Exists(noName.txtSavePath.Text));
+            Assert.False(Directory.Exists(noTable.txtSavePath.Text));
+        }
     }
 }
