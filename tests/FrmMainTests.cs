@@ -97,6 +97,7 @@ namespace MySql2DoNet.Tests
             MySqlException ex = Assert.Throws<MySqlException>(() => Connected("wrong"));
             Assert.Contains("Access denied", ex.Message);
         }
+
         [Fact]
         public void GeneralWritesModelDalAndBllOfTheCheckedColumns()
         {
