@@ -20,7 +20,7 @@ namespace MySql2DoNet.Tests
         {
             Assert.Equal("0", new Columns { Type = "bit" }.DefaultValue);
             Columns bigint = new Columns { Type = "bigint" };
-            Assert.Equal("int", bigint.TypeDoNet);
+            Assert.Equal("long", bigint.TypeDoNet);
             Assert.Equal("-1", bigint.DefaultValue);
             Assert.Equal("new DateTime(1970, 01, 01)", new Columns { Type = "date" }.DefaultValue);
             Assert.Equal("string", new Columns { Type = "longtext" }.TypeDoNet);

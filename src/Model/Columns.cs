@@ -46,6 +46,9 @@ namespace MySql2DoNet.Model
                             _defaultvalue = "0";
                             break;
                         case "bigint":
+                            _typedonet = "long";
+                            _defaultvalue = "-1";
+                            break;
                         case "int":
                         case "smallint":
                         case "tinyint":
