@@ -103,7 +103,7 @@ namespace MySql2DoNet
             {
                 builders.Add(new BuilderModel(tableColumns, way, ModelPath.Model, nameSpace, className, savePath));
                 builders.Add(new BuilderDAL(tableColumns, way, ModelPath.DAL, nameSpace, className, savePath));
-                builders.Add(new BuilderDLL(tableColumns, way, ModelPath.BLL, nameSpace, className, savePath));
+                builders.Add(new BuilderBLL(tableColumns, way, ModelPath.BLL, nameSpace, className, savePath));
                 if (way == ModelWay.FACTORY)
                 {
                     builders.Add(new BuilderIDAL(tableColumns, way, ModelPath.IDAL, nameSpace, className, savePath));

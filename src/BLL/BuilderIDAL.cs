@@ -24,7 +24,7 @@ namespace MySql2DoNet.BLL
                 //是否为主键
                 if (item.IsPrimarykey)
                 {
-                    // Same format as BuilderDAL and BuilderDLL, e.g. "int user_id,int role_id", so
+                    // Same format as BuilderDAL and BuilderBLL, e.g. "int user_id,int role_id", so
                     // the generated parameter lists agree.
                     _keyargs.AppendFormat("{2}{0} {1}", item.TypeDoNet, item.Name, _keyargs.Length > 0 ? "," : "");
 

@@ -4,9 +4,9 @@ using System.Text;
 
 namespace MySql2DoNet.BLL
 {
-    public class BuilderDLL : BuilderBase
+    public class BuilderBLL : BuilderBase
     {
-        public BuilderDLL(IList<Columns> columns, ModelWay way, ModelPath path, string nameSpace, string modelName, string savePath)
+        public BuilderBLL(IList<Columns> columns, ModelWay way, ModelPath path, string nameSpace, string modelName, string savePath)
             : base(columns, way, path, nameSpace, modelName, savePath)
         { }
 
