@@ -29,9 +29,9 @@ namespace MySql2DoNet.BLL
             {
                 if (!item.Checked)
                     continue;
-                // The docblock lists checked columns only; the type comes from GetDateType, e.g.
+                // The docblock lists checked columns only; the type comes from GetDataType, e.g.
                 // bigint gives integer.
-                _property.AppendFormat("* @property {0} {1} {2}", GetDateType(item.Type),item.JSONName, "").AppendLine();
+                _property.AppendFormat("* @property {0} {1} {2}", GetDataType(item.Type),item.JSONName, "").AppendLine();
              
             }
             _property.AppendLine("**/");
@@ -80,7 +80,7 @@ namespace MySql2DoNet.BLL
 
         }
 
-        private string GetDateType(string type)
+        private string GetDataType(string type)
         {
             
             // Substring match: any type containing int maps to integer, and varchar or text to
