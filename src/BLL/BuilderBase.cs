@@ -128,7 +128,7 @@ namespace MySql2DoNet.BLL
                 else
                 {
                     // An empty string tells the caller the user declined to overwrite.
-                    return filename = string.Empty;
+                    return string.Empty;
                 }
             }
             // The old file was deleted above, so append mode still writes only Code.
@@ -164,7 +164,7 @@ namespace MySql2DoNet.BLL
                 }
                 else
                 {
-                    return filename = string.Empty;
+                    return string.Empty;
                 }
             }
             // No BOM: bytes before the opening PHP tag would be sent as output.
